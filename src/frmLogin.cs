@@ -139,6 +139,7 @@ namespace EnglishHindiTypingSoftware
         {
             LoginTypeSelected = true;
             Constants.IsAdmin = true;
+            Constants.StudentID = 0;
             txtLogin.Text = "Admin";
             txtLogin.ReadOnly = true;
             lblForgotPassword.Visible = true;
@@ -343,7 +344,11 @@ namespace EnglishHindiTypingSoftware
 
         private void frmLogin_FormClosing(object sender, FormClosingEventArgs e)
         {
-            Application.Exit();
+            // Application.Exit closes this form again: under Mono that would call it without end
+            if (e.CloseReason != CloseReason.ApplicationExitCall)
+            {
+                Application.Exit();
+            }
         }
 
         private void lblBack_Click(object sender, EventArgs e)
@@ -429,6 +434,7 @@ namespace EnglishHindiTypingSoftware
                     OleDbDataAdapter adp = new OleDbDataAdapter(com);
                     DataSet set = new DataSet();
                     adp.Fill(set);
+                    _FirstTimeLoginMode = false;
 
                     BlankFields();
                     this.AcceptButton = btnLogin;
