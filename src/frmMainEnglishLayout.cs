@@ -20,6 +20,7 @@ namespace EnglishHindiTypingSoftware
         private int _CheckedLength = 0;
         private int _Mistakes = 0;
         private DateTime _StartTime;
+        private readonly TimeSpan _TimeLimit = TimeSpan.FromMinutes(Convert.ToDouble(Constants.ExamTimeLimit));
 
         // Keys of each finger from the left pinky to the right pinky, plain and shifted
         private static readonly string[] FingerKeys = { "`1qaz", "2wsx", "3edc", "45rtfgvb", "67yuhjnm", "8ik,", "9ol.", "0-=p[]\\;'/" };
@@ -162,7 +163,7 @@ namespace EnglishHindiTypingSoftware
 
         private void tmrExam_Tick(object sender, EventArgs e)
         {
-            TimeSpan timeLeft = TimeSpan.FromMinutes(Convert.ToDouble(Constants.ExamTimeLimit)) - (DateTime.Now - _StartTime);
+            TimeSpan timeLeft = _TimeLimit - (DateTime.Now - _StartTime);
             if (timeLeft <= TimeSpan.Zero)
             {
                 FinishPractice();
@@ -182,11 +183,11 @@ namespace EnglishHindiTypingSoftware
             lblFinger.Text = "";
 
             TimeSpan timeTaken = DateTime.Now - _StartTime;
-            if (timeTaken.TotalMinutes > Convert.ToDouble(Constants.ExamTimeLimit))
+            if (timeTaken > _TimeLimit)
             {
-                timeTaken = TimeSpan.FromMinutes(Convert.ToDouble(Constants.ExamTimeLimit));
+                timeTaken = _TimeLimit;
             }
-            lblTimeLeft.Text = "Time Left: " + (TimeSpan.FromMinutes(Convert.ToDouble(Constants.ExamTimeLimit)) - timeTaken).ToString(@"m\:ss");
+            lblTimeLeft.Text = "Time Left: " + (_TimeLimit - timeTaken).ToString(@"m\:ss");
             int letters = txtTyping.TextLength;
             double minutes = timeTaken.TotalMinutes;
 
