@@ -114,7 +114,7 @@ namespace EnglishHindiTypingSoftware
         private void cmbLessons_SelectedIndexChanged(object sender, EventArgs e)
         {
             tmrExam.Stop();
-            _LessonText = "";
+            _LessonText = ""; // so that clearing the typing box starts no practice
             txtTyping.Text = "";
             _CheckedLength = 0;
             _Mistakes = 0;
