@@ -20,7 +20,7 @@ namespace EnglishHindiTypingSoftware.Tests
             Enter(login, "txtLogin", "ravi");
             Enter(login, "txtPassword", "ravi123");
             Click(login, "btnLogin");
-            Form practice = Application.OpenForms.Cast<Form>().Single(f => f is frmMainEnglishLayout && f.Visible);
+            Form practice = OpenForm<frmMainEnglishLayout>();
             Assert.Equal(Constants.LoggedInUserGreeting + "Ravi Kumar", Find<Label>(practice, "lblLoggedInUser").Text);
 
             Find<ComboBox>(practice, "cmbLessons").SelectedIndex = lesson;
