@@ -74,7 +74,6 @@ namespace EnglishHindiTypingSoftware.Tests
         [Fact]
         public void TheFingerLabelNamesTheFingerForTheNextLetter()
         {
-            SetUpAdmin("secret", "What is your first pet's name?", "Tommy");
             Program._gfrmLogin = new frmLogin();
             frmMainHindiLayout practice = new frmMainHindiLayout();
             practice.Show();
