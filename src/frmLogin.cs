@@ -206,7 +206,7 @@ namespace EnglishHindiTypingSoftware
 
             switch (mode)
             {
-                case 1:
+                case Constants.ShowFirstTimeLoginForm:
                     {
                         #region "First Time Login Form State"
                         pnlFirstTimeLogin.Location = pA;
@@ -234,7 +234,7 @@ namespace EnglishHindiTypingSoftware
                         #endregion
                     }
 
-                case 2:
+                case Constants.ShowLoginForm:
                     {
                         #region "Second Time Login Form State"
                         pnlFirstTimeLogin.Location = pB;
@@ -251,7 +251,7 @@ namespace EnglishHindiTypingSoftware
                         #endregion
                     }
 
-                case 3:
+                case Constants.ShowForgetPasswordForm:
                     {
                         #region "Forgot Password Form State"
                         txtSecurityQuestion.TabIndex = 0;
@@ -280,11 +280,11 @@ namespace EnglishHindiTypingSoftware
 
             if (IsFirstTimeLogin())
             {
-                LoginFormState(1);
+                LoginFormState(Constants.ShowFirstTimeLoginForm);
             }
             else
             {
-                LoginFormState(2);
+                LoginFormState(Constants.ShowLoginForm);
                 rdbStudentSelected.Select();
                 txtLogin.Select();
             }
@@ -294,7 +294,7 @@ namespace EnglishHindiTypingSoftware
         {
             if (Constants.IsAdmin == true)
             {
-                LoginFormState(3);
+                LoginFormState(Constants.ShowForgetPasswordForm);
 
                 con.ConnectionString = conect.connection();
                 string comStr = "";
@@ -353,7 +353,7 @@ namespace EnglishHindiTypingSoftware
 
         private void lblBack_Click(object sender, EventArgs e)
         {
-            LoginFormState(2);
+            LoginFormState(Constants.ShowLoginForm);
         }
 
         private bool ValidateFirstTimeLogin()
@@ -393,7 +393,7 @@ namespace EnglishHindiTypingSoftware
         private void OpenMainForm()
         {
             #region "Open Main Form"
-            LoginFormState(2);
+            LoginFormState(Constants.ShowLoginForm);
 
             if (rdbEnglish.Checked == true)
             {
