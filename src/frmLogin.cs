@@ -329,12 +329,12 @@ namespace EnglishHindiTypingSoftware
 
         private void rdbEnglish_CheckedChanged(object sender, EventArgs e)
         {
-            Constants.TypingMode = 2;
+            Constants.TypingMode = Constants.ModeEnglishTyping;
         }
 
         private void rdbHindi_CheckedChanged(object sender, EventArgs e)
         {
-            Constants.TypingMode = 3;
+            Constants.TypingMode = Constants.ModeHindiTyping;
         }
 
         private void btnRSTExit_Click(object sender, EventArgs e)
@@ -397,14 +397,14 @@ namespace EnglishHindiTypingSoftware
 
             if (rdbEnglish.Checked == true)
             {
-                Constants.TypingMode = 2;
+                Constants.TypingMode = Constants.ModeEnglishTyping;
                 frmMainEnglishLayout objfrmMainEnglishLayout = new frmMainEnglishLayout();
 
                 objfrmMainEnglishLayout.Show();
             }
             else if (rdbHindi.Checked == true)
             {
-                Constants.TypingMode = 3;
+                Constants.TypingMode = Constants.ModeHindiTyping;
                 frmMainHindiLayout objfrmMainHindiLayout = new frmMainHindiLayout();
 
                 objfrmMainHindiLayout.Show();
