@@ -116,7 +116,7 @@ namespace EnglishHindiTypingSoftware
                 }
                 else
                 {
-                    MessageBox.Show("Please Enter Correct Login Details");
+                    MessageBox.Show(Constants.EnterCorrectLoginDetails);
                 }
 
 
@@ -124,7 +124,7 @@ namespace EnglishHindiTypingSoftware
             }
             else
             {
-                MessageBox.Show("Please Enter Correct Login Details");
+                MessageBox.Show(Constants.EnterCorrectLoginDetails);
             }
 
             #endregion
