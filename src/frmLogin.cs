@@ -425,7 +425,6 @@ namespace EnglishHindiTypingSoftware
                     con.ConnectionString = conect.connection();
                     string comStr = "";
                     string SQuestion = cmbSecurityQuestion.Items[cmbSecurityQuestion.SelectedIndex].ToString();
-                    comStr = "";
                     comStr = "update admin set SecurityQuestion= ?, SecurityAnswer= ?, AdminPassword= ?";
                     OleDbCommand com = new OleDbCommand(comStr, con);
                     com.Parameters.AddWithValue("@SecurityQuestion", SQuestion);
@@ -454,7 +453,6 @@ namespace EnglishHindiTypingSoftware
                 if (ValidateFirstTimeLogin() == true)
                 {
                     string comStr = "";
-                    comStr = "";
                     comStr = "select * from Admin where SecurityAnswer = ?";
                     OleDbCommand com = new OleDbCommand(comStr, con);
                     com.Parameters.AddWithValue("@SecurityAnswer", CryptorEngine.Encrypt(txtSecurityAnswer.Text, true));
@@ -476,8 +474,7 @@ namespace EnglishHindiTypingSoftware
                         DataSet set2 = new DataSet();
                         adp2.Fill(set2);
 
-                        Point pB = new Point(420, 0);
-                        pnlFirstTimeLogin.Location = pB;
+                        pnlFirstTimeLogin.Location = new Point(420, 0);
 
                         BlankFields();
                         this.AcceptButton = btnLogin;
