@@ -14,7 +14,7 @@ namespace EnglishHindiTypingSoftware
             ResultTable = Constants.tblNameHindiResult;
             LanguageText = typeof(ConstantsHindiText_KrutiFont);
 
-            Font krutiFont = new Font("Kruti Dev 010", 16F, FontStyle.Regular, GraphicsUnit.Point, ((byte)(0)));
+            Font krutiFont = new Font("Kruti Dev 010", 16F, FontStyle.Regular, GraphicsUnit.Point, 0);
             this.cmbLessons.Font = krutiFont;
             this.txtLessonText.Font = krutiFont;
             this.lblFinger.Font = krutiFont;
